@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class ManualControl : MonoBehaviour
+{
+    public EasyJoystick Joystick;
+
+    void Update()
+    {
+        // Only the Windows player maps keyboard axes onto the hidden on-screen joystick.
+        if (Application.platform == RuntimePlatform.WindowsPlayer)
+        {
+            if (Joystick != null)
+            {
+                Joystick.visible = false;
+                Joystick.On_Manual(new Vector2(Input.GetAxis("Horizontal"), Input.GetAxis("Vertical")));
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using UnityEngine;
+
+[ExecuteInEditMode]
+public class Waypoint : MonoBehaviour {
+
+	private GameObject controller;
+	
+	void Start () {
+		// The controller is this object itself, so messages reach components on this GameObject.
+		controller = this.transform.gameObject;
+	}
+	
+	void Update () {
+	
+	
+	
+	}
+
+	void OnTriggerEnter(Collider col) {
+
+		if(col.gameObject.tag == "Player") {
+			// RequireReceiver logs an error if no component here has ChangeTarget.
+			controller.SendMessage("ChangeTarget", SendMessageOptions.RequireReceiver);
+			}
+
+	}
+
+
+
+	void OnDrawGizmosSelected() {
+			controller.SendMessage("OnDrawGizmosSelected");
+	}
+}

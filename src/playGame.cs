@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; it only marks objects it is attached to.
+/// </summary>
+public class playGame : MonoBehaviour {
+
+}
