@@ -8,6 +8,9 @@ namespace UnityEngine
 {
     public class Component : Object
     {
+        static long made;
+        // Creation order, which stands in for Unity's script execution order.
+        internal long order = ++made;
         internal GameObject owner;
 
         public GameObject gameObject { get { return owner; } }
@@ -28,6 +31,7 @@ namespace UnityEngine
         {
             var c = (Component)MemberwiseClone();
             c.owner = go;
+            c.order = ++made;
             c.OnCloned();
             return c;
         }

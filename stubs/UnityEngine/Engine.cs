@@ -46,35 +46,37 @@ namespace UnityEngine
 
         static IEnumerable<Behaviour> Behaviours(GameObject go)
         {
-            return Tree(go).SelectMany(g => g.components.OfType<Behaviour>()).ToList();
+            return Tree(go).SelectMany(g => g.components.OfType<Behaviour>()).OrderBy(b => b.order).ToList();
         }
 
         // Brings the scripts of go and its children in line with their active and enabled state.
         internal static void Refresh(GameObject go)
         {
             if (building || go.isAsset || go.destroyed) return;
-            foreach (var b in Behaviours(go))
+            foreach (var b in Behaviours(go)) Refresh(b);
+        }
+
+        static void Refresh(Behaviour b)
+        {
+            if (b.destroyed || b.owner.isAsset) return;
+            bool active = b.owner.activeInHierarchy;
+            if (!active) coroutines.RemoveAll(c => c.owner == b);
+            if (active && !b.awoken)
             {
-                if (b.destroyed || b.owner.isAsset) continue;
-                bool active = b.owner.activeInHierarchy;
-                if (!active) coroutines.RemoveAll(c => c.owner == b);
-                if (active && !b.awoken)
-                {
-                    b.awoken = true;
-                    Message(b, "Awake");
-                }
-                if (awakePhase) continue;
-                bool on = b.owner.activeInHierarchy && b.enabled;
-                if (on && !b.enabledCalled)
-                {
-                    b.enabledCalled = true;
-                    Message(b, "OnEnable");
-                }
-                else if (!on && b.enabledCalled)
-                {
-                    b.enabledCalled = false;
-                    Message(b, "OnDisable");
-                }
+                b.awoken = true;
+                Message(b, "Awake");
+            }
+            if (awakePhase) return;
+            bool on = b.owner.activeInHierarchy && b.enabled;
+            if (on && !b.enabledCalled)
+            {
+                b.enabledCalled = true;
+                Message(b, "OnEnable");
+            }
+            else if (!on && b.enabledCalled)
+            {
+                b.enabledCalled = false;
+                Message(b, "OnDisable");
             }
         }
 
@@ -140,7 +142,7 @@ namespace UnityEngine
             Time.time += Time.deltaTime;
             Time.realtimeSinceStartup += seconds;
 
-            var live = SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Behaviour>()).ToList();
+            var live = SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Behaviour>()).OrderBy(b => b.order).ToList();
             foreach (var b in live)
                 if (b.enabledCalled && !b.started && !b.destroyed)
                 {
@@ -234,10 +236,11 @@ namespace UnityEngine
             }
             finally { building = false; }
             var made = objects.Skip(first).Where(g => !g.isAsset).ToList();
+            var parts = made.SelectMany(g => g.components.OfType<Behaviour>()).OrderBy(b => b.order).ToList();
             awakePhase = true;
-            try { foreach (var go in made) Refresh(go); }
+            try { foreach (var b in parts) Refresh(b); }
             finally { awakePhase = false; }
-            foreach (var go in made) Refresh(go);
+            foreach (var b in parts) Refresh(b);
         }
 
         // Back to a new process: no objects, no saved prefs, time at 0.

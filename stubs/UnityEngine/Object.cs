@@ -109,13 +109,14 @@ namespace UnityEngine
             foreach (var c in components) if (type.IsInstanceOfType(c) && !c.destroyed) return c;
             return null;
         }
+        // Itself, then its active children, depth first.
         public T GetComponentInChildren<T>() where T : class
         {
-            if (!activeInHierarchy) return null;
             var own = GetComponent<T>();
             if (own != null) return own;
             foreach (var child in transformPart.children)
             {
+                if (!child.gameObject.activeInHierarchy) continue;
                 var found = child.gameObject.GetComponentInChildren<T>();
                 if (found != null) return found;
             }
@@ -150,7 +151,7 @@ namespace UnityEngine
             if (name.Contains("/"))
             {
                 var parts = name.Trim('/').Split(new[] { '/' }, 2);
-                foreach (var root in Engine.SceneObjects().Where(g => g.transform.parent == null && g.name == parts[0]))
+                foreach (var root in Engine.SceneObjects().Where(g => g.name == parts[0]).OrderBy(g => g.transform.parent != null))
                 {
                     var t = parts.Length == 1 ? root.transform : root.transform.Find(parts[1]);
                     if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;

@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+/// <summary>
+/// Drives the example's own scene setups and commands, as a player would from the start, and
+/// returns what they printed.
+/// </summary>
+public static class Play
+{
+    // A fresh process: no objects and no saved prefs; then that scene is loaded.
+    public static string Start(string scene, params string[] commands)
+    {
+        Engine.Reset();
+        Engine.scenes.Clear();
+        Scenes.Register();
+        dataItem.nazwaScenyLoad = "Menu";
+        dataItem.warlockRide = false;
+        Time.timeScale = 1;
+        return Capture(() =>
+        {
+            Engine.LoadNow(scene);
+            foreach (var c in commands) Host.Run(c);
+        });
+    }
+
+    public static string Run(params string[] commands)
+    {
+        return Capture(() => { foreach (var c in commands) Host.Run(c); });
+    }
+
+    public static string Capture(Action action)
+    {
+        var old = Console.Out;
+        var text = new StringWriter();
+        Console.SetOut(text);
+        try { action(); }
+        finally { Console.SetOut(old); }
+        return text.ToString();
+    }
+
+    public static T Part<T>(string path) where T : class { return Host.Part<T>(path); }
+    public static GameObject Find(string path) { return Host.Find(path); }
+    public static string Scene { get { return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; } }
+}
