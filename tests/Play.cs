@@ -8,18 +8,29 @@ using UnityEngine;
 /// </summary>
 public static class Play
 {
-    // A fresh process: no objects and no saved prefs; then that scene is loaded.
+    // A fresh process (no objects, no saved prefs), then that scene is loaded.
     public static string Start(string scene, params string[] commands)
+    {
+        Fresh();
+        return Load(scene, commands);
+    }
+
+    public static void Fresh()
     {
         Engine.Reset();
         Engine.scenes.Clear();
         Scenes.Register();
         dataItem.nazwaScenyLoad = "Menu";
         dataItem.warlockRide = false;
-        Time.timeScale = 1;
+    }
+
+    // That scene loaded now, its first frame run, then the commands.
+    public static string Load(string scene, params string[] commands)
+    {
         return Capture(() =>
         {
             Engine.LoadNow(scene);
+            Host.Run("wait 0.034");
             foreach (var c in commands) Host.Run(c);
         });
     }
