@@ -18,7 +18,6 @@ public class mruganieZadowolenia : MonoBehaviour {
     void Start()
     {
         instance = this;
-        happyBarBelka.fillAmount = 1;
     }
 
     IEnumerator Mruga()
