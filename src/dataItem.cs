@@ -34,9 +34,13 @@ public class dataItem
     public int nrOf;
     public int idAll;
 
+    /// <summary>
+    /// Sets up the item of a slot and shows the slot when it holds one (check).
+    /// </summary>
     public void itemShop2(GameObject go, int id, Sprite image, bool check, int price, int nr, int idAllItem)
     {
         itemGO = go;
+        go.SetActive(check);
         idItemShop = id;
         itemImageShop = image;
         isItem = check;
