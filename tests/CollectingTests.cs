@@ -210,8 +210,7 @@ public class CollectingTests
         Play.Start("Gra1", "enter chest Warlock");
         Assert.True(Play.Find("chest/Star3D").activeSelf);
 
-        PlayerPrefs.SetInt("globalKeys", 1);
-        Play.Part<TextScale>("Canvas").globalKeys = 1;
+        TextScale.instance.DodanieKeys(1);
         Play.Run("enter chest model/Horse/horse");
         Assert.False(Play.Find("chest/Star3D").activeSelf);
         Assert.Equal(1, PlayerPrefs.GetInt("globalKeys"));
@@ -225,7 +224,7 @@ public class CollectingTests
         Assert.True(reward.Contains("diamond(Clone)") || reward.Contains("podkowka(Clone)") || reward.Contains("potekJablko(Clone)"));
         Assert.Equal(2, PlayerPrefs.GetInt("lvlHorseSave"));
 
-        PlayerPrefs.SetInt("globalKeys", 1);
+        TextScale.instance.DodanieKeys(1);
         Play.Run("wait 1.5", "enter chest Warlock");
         Assert.Equal(1, PlayerPrefs.GetInt("globalKeys"));
         Play.Run("click chest zamknij", "wait 1.5", "enter chest Warlock");
