@@ -91,12 +91,12 @@ public class CollectingTests
         FullBag();
         Play.Load("Gra1");
         var bag = Play.Part<bagControl>("Canvas/bagUI");
-        bag.cId = Enumerable.Range(0, 10).Select(i => new bagControl.bagsClass { rId2 = i == 8 ? 275 : 0 }).ToArray();
+        bag.cId = Enumerable.Range(0, 10).Select(i => new bagControl.bagsClass { rId2 = i == 8 ? 286 : 0 }).ToArray();
         Play.Run("click Canvas openingBag", "click Canvas/bagUI getItemBag 0");
         Assert.True(Play.Find("Canvas/infoNoPlace").activeSelf);
         Assert.True(Play.Part<Image>("Canvas/bagUI/item0").enabled);
 
-        bag.cId = Enumerable.Range(0, 10).Select(i => new bagControl.bagsClass { rId2 = i == 1 ? 275 : 0 }).ToArray();
+        bag.cId = Enumerable.Range(0, 10).Select(i => new bagControl.bagsClass { rId2 = i == 1 ? 286 : 0 }).ToArray();
         Play.Run("click Canvas/infoNoPlace SetActive false", "click Canvas openingBag", "click Canvas/bagUI getItemBag 0");
         Assert.Equal(1, PlayerPrefs.GetInt("globalKrysztaly"));
         Assert.False(Play.Part<Image>("Canvas/bagUI/item0").enabled);

@@ -20,8 +20,16 @@ public static class Play
         Engine.Reset();
         Engine.scenes.Clear();
         Scenes.Register();
+        // The game's shared statics start as in a new process.
+        foreach (var f in typeof(dataItem).GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public))
+        {
+            if (f.FieldType == typeof(bool)) f.SetValue(null, false);
+            if (f.FieldType == typeof(bool[])) System.Array.Clear((bool[])f.GetValue(null));
+        }
         dataItem.nazwaScenyLoad = "Menu";
-        dataItem.warlockRide = false;
+        dataItem.idAllItemsBag = -1;
+        ETPlayer.nrCamera = 0;
+        JoystickEvent.horseChange = false;
     }
 
     // That scene loaded now, its first frame run, then the commands.
