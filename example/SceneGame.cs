@@ -303,6 +303,7 @@ public static partial class Scenes
         ride.questPanelRide = O("Canvas/Ride/questionRide/questPanelRide", typeof(Text));
         ride.infoWait = O("Canvas/Ride/questionRide/infoWait", typeof(Text));
         ride.zegarBar = C<Image>("Canvas/Ride/zegarBar");
+        ride.zegarBar.fillAmount = 0;
         ride.nextBar = C<Image>("Canvas/Ride/nextBar");
         ride.icoQuest = C<Image>("Canvas/Ride/icoQuest");
         ride.btnOut = C<Button>("Canvas/Ride/btnOut");
