@@ -264,7 +264,8 @@ public static partial class Scenes
         je.targetWolf = Tagged(O("model/Horse/targetWolf", typeof(CapsuleCollider)), "horsi");
         je.eyes = O("model/Horse/eyes");
         je.horseSkin = O("model/Horse/horseSkin", typeof(SkinnedMeshRenderer));
-        SetTextures(je.horseSkin.AddComponent<skoraMatGra>(), "skin", 6);
+        // The game's skin textures sit one place behind the old shop's: its choice N shows "skin" + N.
+        SetTextures(je.horseSkin.AddComponent<skoraMatGra>(), "skin", 6, -1);
         O("model/Horse/horse_BIP/horse Pelvis/target");
         Tagged(O("model/Horse/horse_BIP/horse Head", typeof(BoxCollider)), "glowa");
         Tagged(O("model/Horse/horse", typeof(BoxCollider), typeof(triggerFinger), typeof(triggerShoes)), "Player");
@@ -284,9 +285,9 @@ public static partial class Scenes
         player.tatoosTXT = new Texture[35];
     }
 
-    static void SetTextures(MonoBehaviour script, string prefix, int count)
+    static void SetTextures(MonoBehaviour script, string prefix, int count, int offset = 0)
     {
-        for (int i = 1; i <= count; i++) script.GetType().GetField("Mat" + i).SetValue(script, Tx(prefix + i));
+        for (int i = 1; i <= count; i++) script.GetType().GetField("Mat" + i).SetValue(script, Tx(prefix + (i + offset)));
     }
 
     static void Rider()

@@ -29,6 +29,9 @@ public static class Play
         dataItem.nazwaScenyLoad = "Menu";
         dataItem.idAllItemsBag = -1;
         ETPlayer.nrCamera = 0;
+        Screen.width = 1280;
+        Screen.height = 720;
+        Application.platform = RuntimePlatform.LinuxPlayer;
         JoystickEvent.horseChange = false;
     }
 

@@ -146,7 +146,7 @@ public class ShopTests
         player.addItem(7, 5);
         player.addItem(3, 6);
         player.addItem(4, 2);
-        Assert.Equal("skin5", Play.Part<Renderer>("model/Horse/horseSkin").material.mainTexture.name);
+        Assert.Equal("skin4", Play.Part<Renderer>("model/Horse/horseSkin").material.mainTexture.name);
         Assert.Equal(new Vector2(140, 16), new Vector2(JoystickEvent.speed1, JoystickEvent.speed2));
         Assert.Equal((8 + 4) + 1, dataItem.modifAttack, 3);
         Assert.Equal((4 + 8) + 1, dataItem.modifDefense, 3);
@@ -156,7 +156,7 @@ public class ShopTests
         Assert.Equal("glasses5", Play.Part<Renderer>("model/Horse/glasses").material.mainTexture.name);
         Assert.True(Play.Find("model/Horse/horn1").activeSelf && Play.Find("model/Horse/Wings1").activeSelf);
         Assert.True(Play.Find("model/Horse/tattoo").activeSelf && Play.Find("model/Horse/Fist3").activeSelf);
-        Assert.Equal("skin5", Play.Part<Renderer>("model/Horse/horseSkin").material.mainTexture.name);
+        Assert.Equal("skin4", Play.Part<Renderer>("model/Horse/horseSkin").material.mainTexture.name);
         Assert.Equal(13, dataItem.modifAttack, 3);
 
         player = ETPlayer.instance;
