@@ -83,7 +83,8 @@ public static class Host
         foreach (var target in go.GetComponents<MonoBehaviour>().Cast<object>().Concat(new object[] { go }))
         {
             var m = target.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
-                .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == (argument == null ? 0 : 1));
+                .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == (argument == null ? 0 : 1)
+                    && (argument == null || typeof(IConvertible).IsAssignableFrom(x.GetParameters()[0].ParameterType)));
             if (m == null) continue;
             var args = argument == null ? new object[0]
                 : new[] { Convert.ChangeType(argument, m.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
