@@ -8,6 +8,11 @@ public class Monster : UnityEngine.MonoBehaviour
         EasyTouch.On_TouchStart += On_TouchStart;
     }
 
+    private void OnDisable()
+    {
+        EasyTouch.On_TouchStart -= On_TouchStart;
+    }
+
    
     private void On_TouchStart(Gesture gesture)
     {

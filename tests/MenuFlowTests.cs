@@ -136,3 +136,17 @@ public class MenuFlowTests
         Assert.Equal("Menu", Play.Scene);
     }
 }
+
+public class ScenesTests
+{
+    [Fact]
+    public void EveryScenePlaysTenSecondsWithoutAnError()
+    {
+        foreach (var scene in new[] { "Intro", "LoadingIntro", "loading_ToMenu", "Menu", "Gra1", "WinterScene", "Valley", "StartMenu", "BallShop", "SkyEffects" })
+        {
+            var output = Play.Start(scene, "wait 10");
+            Assert.DoesNotContain("Exception", output);
+            Assert.DoesNotContain("Error", output);
+        }
+    }
+}

@@ -151,3 +151,13 @@ public class SkyEffectsTests
         Assert.Equal(2, Play.Find("Panels/third").transform.GetSiblingIndex());
     }
 }
+
+public class TouchReloadTests
+{
+    [Fact]
+    public void AfterGoingBackToStartMenuATapSpawnsOneEnemy()
+    {
+        Play.Start("StartMenu", "release Exit", "wait 0.03", "tap Cube0");
+        Assert.Single(UnityEngine.SceneManagement.SceneManager.GetActiveScene().GetRootGameObjects(), g => g.name == "Enemy(Clone)");
+    }
+}
