@@ -82,6 +82,9 @@ public class CollectingTests
         Assert.False(Play.Find("Canvas/bagUI").activeSelf);
         Assert.True(Play.Part<EasyButton>("Fire").enable);
         Assert.Equal(1, Time.timeScale);
+        Play.Run("click Canvas openingBag");
+        Assert.Equal(0, Time.timeScale);
+        Assert.False(Play.Find("Canvas/bagOpen").activeSelf);
     }
 
     [Fact]

@@ -61,6 +61,8 @@ public class RidingTests
         Play.Start("Gra1", "stick 0 1", "wait 0.1", "press Fire", "stick 0 0", "wait 0.1");
         Assert.True(Playing("horse_jump2"));
         Assert.False(Playing("horse_Idle"));
+        Play.Run("wait 1.3");
+        Assert.True(Playing("horse_galloping"));
     }
 
     [Fact]

@@ -150,6 +150,8 @@ public class ShopTests
         Assert.Equal(new Vector2(140, 16), new Vector2(JoystickEvent.speed1, JoystickEvent.speed2));
         Assert.Equal((8 + 4) + 1, dataItem.modifAttack, 3);
         Assert.Equal((4 + 8) + 1, dataItem.modifDefense, 3);
+        var told = typeof(agentTarget).GetField("ModAttack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        Assert.All(Object.FindObjectsOfType(typeof(agentTarget)), a => Assert.Equal(dataItem.modifAttack + 1, (float)told.GetValue(a), 3));
 
         Play.Load("Gra1");
         Assert.True(Play.Find("model/Horse/hats0").activeSelf && Play.Find("model/Horse/glasses").activeSelf);

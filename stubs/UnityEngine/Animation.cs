@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Animation and its states and clips: a started state stays enabled for its
-// length of scaled time (looping clips go on), queued states start when the playing ones end, and a
-// clip's events send their message to the object as the state passes their time.
+// length of scaled time (looping clips go on), a cross-fade lets the others fade out for its length,
+// queued states start when the playing ones end, and a clip's events send their message to the object
+// as the state passes their time.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -26,6 +27,7 @@ namespace UnityEngine
     {
         internal AnimationClip clip;
         internal float time;
+        internal float fadeLeft = -1;
         public bool enabled;
         public string name;
         public float length { get { return clip.length; } }
@@ -65,10 +67,18 @@ namespace UnityEngine
             var state = this[name];
             state.enabled = true;
             state.time = 0;
+            state.fadeLeft = -1;
         }
         public bool Play(string name) { queue.Clear(); Start(name, true); return true; }
-        public void CrossFade(string name) { Play(name); }
-        public void CrossFade(string name, float fadeLength) { Play(name); }
+        public void CrossFade(string name) { CrossFade(name, 0.3f); }
+        // The others fade out: they stay enabled for the fade's length, then stop.
+        public void CrossFade(string name, float fadeLength)
+        {
+            queue.Clear();
+            foreach (var s in states.Values)
+                if (s.enabled && s.name != name && (s.fadeLeft < 0 || s.fadeLeft > fadeLength)) s.fadeLeft = fadeLength;
+            Start(name, false);
+        }
         public void Blend(string name) { Start(name, false); }
         public void CrossFadeQueued(string name) { CrossFadeQueued(name, 0.3f); }
         public void CrossFadeQueued(string name, float fadeLength)
@@ -86,7 +96,12 @@ namespace UnityEngine
                 foreach (var e in s.clip.events.ToList())
                     if (e.time > before && e.time <= s.time || (before == 0 && e.time == 0 && deltaTime > 0))
                         gameObject.SendMessage(e.functionName, SendMessageOptions.DontRequireReceiver);
-                if (s.time >= s.length)
+                if (s.fadeLeft >= 0 && (s.fadeLeft -= deltaTime) <= 0)
+                {
+                    s.enabled = false;
+                    s.fadeLeft = -1;
+                }
+                else if (s.time >= s.length)
                 {
                     if (s.clip.wrapMode == WrapMode.Loop) s.time -= s.length;
                     else s.enabled = false;
