@@ -166,7 +166,7 @@ public static partial class Scenes
         O("Canvas/GameOver");
         C<Text>("Canvas/GameOver/HERE");
         C<Text>("Canvas/GameOver/home");
-        C<Text>("Canvas/GameOver/nrDiam");
+        C<Text>("Canvas/GameOver/nrDiam").text = "30";
         O("Canvas/bagOpen");
         C<Text>("Canvas/bagOpen/TextNrBugs");
         foreach (var t in new[] { "equip/equipPodklad/starsTxt", "equip/equipPodklad/krysztalyTxt", "equip/equipPodklad/keysTXT",
