@@ -26,27 +26,21 @@ public class dataItem
     public static bool warlockRide, canTrading, bagIsOpen, bagisFull, fullLive, potIsUse;
     public static string nazwaScenyLoad = "Menu";
 
-    public GameObject itemGO;
     public Sprite itemImageShop;
     public int idItemShop;
-    public bool isItem;
     public int priceItem;
     public int nrOf;
-    public int idAll;
 
     /// <summary>
     /// Sets up the item of a slot and shows the slot when it holds one (check).
     /// </summary>
     public void itemShop2(GameObject go, int id, Sprite image, bool check, int price, int nr, int idAllItem)
     {
-        itemGO = go;
         go.SetActive(check);
         idItemShop = id;
         itemImageShop = image;
-        isItem = check;
         priceItem = price;
         nrOf = nr;
-        idAll = idAllItem;
     }
 
     /// <summary>

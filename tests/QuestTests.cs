@@ -92,7 +92,6 @@ public class QuestTests
         Play.Run("wait 2.05");
         Assert.Equal(398, PlayerPrefs.GetInt("oczekiwanieRide"));
 
-        Play.Run("click Warlock/canvasRiding SetActive false");
         Play.Load("Gra1");
         Assert.Equal(398 / 400f, Play.Part<Image>("Canvas/Ride/nextBar").fillAmount, 3);
         Play.Run("click Warlock choosedRide");

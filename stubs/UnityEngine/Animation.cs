@@ -31,7 +31,6 @@ namespace UnityEngine
         public bool enabled;
         public string name;
         public float length { get { return clip.length; } }
-        public WrapMode wrapMode { get { return clip.wrapMode; } set { clip.wrapMode = value; } }
     }
 
     public class Animation : Behaviour, Engine.ITicking
@@ -59,7 +58,6 @@ namespace UnityEngine
         }
 
         public bool isPlaying { get { return states.Values.Any(s => s.enabled); } }
-        public bool IsPlaying(string name) { return this[name].enabled; }
 
         void Start(string name, bool stopOthers)
         {
@@ -85,7 +83,6 @@ namespace UnityEngine
         {
             if (isPlaying) queue.Add(name); else Start(name, true);
         }
-        public void Stop() { foreach (var s in states.Values) s.enabled = false; queue.Clear(); }
 
         void Engine.ITicking.Tick(float deltaTime)
         {
@@ -128,7 +125,7 @@ namespace UnityEngine
 
     public class NavMeshAgent : Behaviour, Engine.ITicking
     {
-        public float speed = 3.5f;
+        const float speed = 3.5f;
         Vector3? destination;
         bool stopped;
         public bool SetDestination(Vector3 target) { destination = target; return true; }

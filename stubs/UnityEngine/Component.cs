@@ -19,12 +19,8 @@ namespace UnityEngine
         public string tag { get { return owner.tag; } set { owner.tag = value; } }
 
         public T GetComponent<T>() where T : class { return owner.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T GetComponentInChildren<T>() where T : class { return owner.GetComponentInChildren<T>(); }
         public T GetComponentInParent<T>() where T : class { return owner.GetComponentInParent<T>(); }
-        public T[] GetComponents<T>() where T : class { return owner.GetComponents<T>(); }
-        public void SendMessage(string methodName) { owner.SendMessage(methodName); }
-        public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
 
         // A copy made by Instantiate: the engine's own state of the part starts afresh.
         internal Component CloneFor(GameObject go)
@@ -53,7 +49,6 @@ namespace UnityEngine
                 if (owner != null) Engine.Refresh(owner);
             }
         }
-        public bool isActiveAndEnabled { get { return isEnabled && owner.activeInHierarchy; } }
 
         internal override void OnCloned() { awoken = enabledCalled = started = false; }
     }
@@ -72,7 +67,6 @@ namespace UnityEngine
         }
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
         public void StopCoroutine(string methodName) { Engine.coroutines.RemoveAll(c => c.owner == this && c.methodName == methodName); }
-        public void StopAllCoroutines() { Engine.coroutines.RemoveAll(c => c.owner == this); }
 
         public void Invoke(string methodName, float time)
         {

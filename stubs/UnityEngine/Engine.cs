@@ -137,7 +137,6 @@ namespace UnityEngine
         public static void Step(float seconds)
         {
             frame++;
-            Time.unscaledDelta = seconds;
             Time.deltaTime = seconds * Time.timeScale;
             Time.time += Time.deltaTime;
             Time.realtimeSinceStartup += seconds;

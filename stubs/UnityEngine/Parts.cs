@@ -6,7 +6,6 @@ namespace UnityEngine
     public class Texture : Object { }
     public class Cubemap : Texture { }
     public class Sprite : Object { }
-    public class Shader : Object { }
 
     public class Material : Object
     {
@@ -25,10 +24,7 @@ namespace UnityEngine
         {
             if (propertyName == "_MainTex") mainTexture = texture; else properties[propertyName] = texture;
         }
-        public void SetColor(string propertyName, Color value)
-        {
-            if (propertyName == "_Color") color = value; else properties[propertyName] = value;
-        }
+        public void SetColor(string propertyName, Color value) { properties[propertyName] = value; }
         public void SetFloat(string propertyName, float value) { properties[propertyName] = value; }
     }
 

@@ -10,7 +10,6 @@ namespace UnityEngine
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
         public static float realtimeSinceStartup { get; internal set; }
-        internal static float unscaledDelta;
         public static float timeScale = 1;
     }
 
@@ -26,19 +25,16 @@ namespace UnityEngine
         internal static readonly SortedDictionary<string, object> values = new SortedDictionary<string, object>();
         public static void SetInt(string key, int value) { values[key] = value; }
         public static void SetFloat(string key, float value) { values[key] = value; }
-        public static void SetString(string key, string value) { values[key] = value; }
         public static int GetInt(string key) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : 0; }
         public static float GetFloat(string key) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : 0; }
-        public static string GetString(string key) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : ""; }
         public static bool HasKey(string key) { return values.ContainsKey(key); }
         public static void DeleteKey(string key) { values.Remove(key); }
         public static void DeleteAll() { values.Clear(); }
-        public static void Save() { }
         // For the host: every key with its value.
         public static IEnumerable<KeyValuePair<string, object>> All() { return values; }
     }
 
-    public enum RuntimePlatform { LinuxPlayer, WindowsPlayer, WindowsEditor, OSXPlayer, OSXEditor, Android, IPhonePlayer }
+    public enum RuntimePlatform { LinuxPlayer, WindowsPlayer }
 
     public static class Application
     {

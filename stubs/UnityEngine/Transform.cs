@@ -35,7 +35,6 @@ namespace UnityEngine
 
         public Transform root { get { var t = this; while (t.parentPart != null) t = t.parentPart; return t; } }
         public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
 
         public Vector3 localPosition { get { return localPos; } set { localPos = value; } }
         public Quaternion localRotation { get { return localRot; } set { localRot = value; } }
