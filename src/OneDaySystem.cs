@@ -26,6 +26,9 @@ public class OneDaySystem : MonoBehaviour {
 		// Integer division gives 240 seconds per degree, so 28800 seconds becomes 120 degrees and
 		// degrees only changes every 240 seconds.
 		degrees = seconds / ( 86400 / 360 );
+		// The sun is full at noon (180 degrees) and out at night; the moon the other way round.
+		currentSunIntensity = Mathf.Clamp01( -Mathf.Cos( degrees * Mathf.Deg2Rad ) );
+		currentMoonIntensity = Mathf.Clamp01( Mathf.Cos( degrees * Mathf.Deg2Rad ) );
 		foreach( GameObject g in SkyModules ){
 			if( g == null ){
 				Debug.Log("lanvivik - Please attach skymodule objects to the OneDayController");

@@ -12,6 +12,9 @@ public class SkyEffectsTests
         Play.Run("wait 2");
         Assert.Equal(28803, OneDaySystem.seconds);
         Assert.Equal(120, OneDaySystem.degrees);
+        Assert.Equal(0.5f, OneDaySystem.currentSunIntensity, 3);
+        Assert.Equal(0, OneDaySystem.currentMoonIntensity);
+        Assert.True(Play.Part<Light>("Constellation/Sun").intensity > Play.Part<Light>("Constellation/Moon").intensity);
         Assert.True(Play.Find("SkyModules/module0").activeSelf);
         Assert.False(Play.Find("SkyModules/module1").activeSelf || Play.Find("SkyModules/module2").activeSelf);
         var angle = Play.Find("Constellation").transform.eulerAngles.z;
