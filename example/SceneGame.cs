@@ -72,7 +72,7 @@ public static partial class Scenes
 
         var needs = C<SlupekJedzenie>("GameControl");
         needs.wolfIco = new Sprite[6];
-        C<mruganieZadowolenia>("Canvas/belkaZadowolenie").happyBarBelka = C<Image>("Canvas/belkaZadowolenie/happy");
+        C<mruganieZadowolenia>("Canvas/belkaZadowolenie").happyBarBelka = C<Image>("Canvas/belkaZadowolenie");
 
         var light = O("Directional Light", typeof(Light));
         var day = light.AddComponent<DzienNoc>();

@@ -18,6 +18,7 @@ public class mruganieZadowolenia : MonoBehaviour {
     void Start()
     {
         instance = this;
+        happyBarBelka.fillAmount = 1;
     }
 
     IEnumerator Mruga()

@@ -39,13 +39,15 @@ public class NeedsTests
         Play.Run("wait 2", "stick 0 1", "wait 0.5");
         Assert.Equal(new Vector2(80, 3), EasyJoystick.instance.speed);
         Assert.True(Play.Part<Animation>("model/Horse")["horse_trot"].enabled);
-        var blink = Happy.color;
+        var frame = Bar("belkaZadowolenie");
+        var blink = frame.color;
         Play.Run("wait 0.2");
-        Assert.NotEqual(blink, Happy.color);
+        Assert.NotEqual(blink, frame.color);
+        Assert.Equal(Color.white, Happy.color);
 
         Food.fillAmount = 1;
         Play.Run("wait 2");
-        Assert.Equal(Play.Part<mruganieZadowolenia>("Canvas/belkaZadowolenie").A, Happy.color);
+        Assert.Equal(Play.Part<mruganieZadowolenia>("Canvas/belkaZadowolenie").A, frame.color);
         Play.Run("stick 0 0.5", "wait 0.1", "stick 0 1", "wait 0.1");
         Assert.Equal(new Vector2(60, 10), EasyJoystick.instance.speed);
         Assert.True(Play.Part<Animation>("model/Horse")["horse_galloping"].enabled);
