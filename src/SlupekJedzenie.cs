@@ -286,6 +286,7 @@ public class SlupekJedzenie : MonoBehaviour {
             PlayerPrefs.SetInt("lvlHorseSave", lvlHorse);
             expBar.fillAmount = 0;
         }
+        dataItem.lvlHorse = lvlHorse;
 
 		if (dataItem.tipSave[9] == false) {
 

@@ -169,8 +169,8 @@ public class warlockRide : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Same mounting steps as btnYes but without restarting the timer coroutine or setting
-	/// dataItem.warlockRide.
+	/// Same mounting steps as btnYes but without setting dataItem.warlockRide; the timer coroutine
+	/// runs on while the ride is open.
 	/// </summary>
 	public void continueRide() {
 		idAnimal = JoystickEvent.instance.animalId;
@@ -197,6 +197,12 @@ public class warlockRide : MonoBehaviour {
 		questionRide.SetActive (false);
 		ridingIco.SetActive (false);
 		speedTime = 0;
+		// Hiding the animal he sat on stopped the clock; a death only paused it, so it is stopped
+		// first to run once.
+		if (questRideActive) {
+			StopCoroutine ("odliczCzas");
+			StartCoroutine ("odliczCzas");
+		}
 
 	}
 
@@ -346,25 +352,25 @@ public class warlockRide : MonoBehaviour {
 				yield return new WaitForSeconds (0.9f);
 				transform.parent = horse.transform;
 				transform.localPosition = Vector3.zero;
-				transform.parent = transform.root;
+				transform.parent = null;
 				break;
 			case 1:
 				yield return new WaitForSeconds (0.9f);
 				transform.parent = horse.transform;
 				transform.localPosition = Vector3.zero;
-				transform.parent = transform.root;
+				transform.parent = null;
 				break;
 			case 2:
 				yield return new WaitForSeconds (0.9f);
 				transform.parent = horse.transform;
 				transform.localPosition = Vector3.zero;
-				transform.parent = transform.root;
+				transform.parent = null;
 				break;
 			case 3:
 				yield return new WaitForSeconds (0.7f);
 				transform.parent = horse.transform;
 				transform.localPosition = Vector3.zero;
-				transform.parent = transform.root;
+				transform.parent = null;
 				break;
 		}
 	}

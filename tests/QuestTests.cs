@@ -22,11 +22,13 @@ public class QuestTests
 
         PlayerPrefs.SetInt("questID", 4);
         PlayerPrefs.SetInt("lpApplesBag", count + 2);
-        Play.Load("Gra1", "click " + Quest + " SetActive true", "click " + Quest + " checkQuest 0");
+        Play.Load("Gra1");
+        SlupekJedzenie.instance.expUp(1);
+        Play.Run("click " + Quest + " SetActive true", "click " + Quest + " checkQuest 0");
         Assert.False(Play.Find(Quest + "/Quest/ok").activeSelf);
         Assert.True(Play.Find(Quest + "/Quest/okDone").activeSelf);
-        Assert.Equal("+ 6", Text(Quest + "/reward/nrCoins"));
-        Assert.Equal("+ 60", Text(Quest + "/reward/nrExp"));
+        Assert.Equal("+ 12", Text(Quest + "/reward/nrCoins"));
+        Assert.Equal("+ 120", Text(Quest + "/reward/nrExp"));
         Play.Run("click " + Quest + "/reward SetActive true", "click " + Quest + " chooseFrame 1");
         Assert.Equal(Color.green, Play.Part<Image>(Quest + "/reward/tabliczka/frameExp").color);
         Play.Run("click " + Quest + " getReward");
@@ -71,18 +73,26 @@ public class QuestTests
     [Fact]
     public void TheRiderMountsFillsHisClockGivesAKeyAndWaits()
     {
-        Play.Start("Gra1", "enter Warlock model/Horse/kopyto");
+        Play.Fresh();
+        PlayerPrefs.SetInt("changeAnimalId", 3);
+        PlayerPrefs.SetFloat("timeForAnimal", 0.996f);
+        Play.Load("Gra1", "enter Warlock model/Horse/kopyto");
         Assert.True(Play.Find("Warlock/canvasRiding").activeSelf);
         Play.Run("click Warlock choosedRide");
         Assert.True(Play.Find("Canvas/Ride/questionRide/questPanelRide").activeSelf);
         Play.Run("click Warlock btnYes");
         Assert.True(warlockRide.instance.Riding && dataItem.warlockRide);
+        Assert.Equal(Play.Find("model/Horse/goat").transform, warlockRide.instance.transform.parent);
+        Play.Run("wait 2.1");
         Assert.Equal(Play.Find("model/Horse").transform, warlockRide.instance.transform.parent);
         var clock = Play.Part<Image>("Canvas/Ride/zegarBar");
         Play.Run("stick 0 1", "wait 2.1");
         Assert.Equal(0.008f, clock.fillAmount, 3);
         Play.Run("stick 0 0.2", "wait 2");
         Assert.Equal(0.010f, clock.fillAmount, 3);
+        TextScale.instance.DodanieGwiazdek(30);
+        Play.Run("click Canvas btnRestart 0", "stick 0 1", "wait 2.1");
+        Assert.Equal(0.018f, clock.fillAmount, 3);
 
         clock.fillAmount = 0.9995f;
         Play.Run("wait 1.1");
@@ -109,7 +119,10 @@ public class QuestTests
         Assert.False(warlockRide.instance.Riding || dataItem.warlockRide);
         Assert.NotNull(warlockRide.instance.transform.parent);
         Play.Run("wait 0.3");
-        Assert.Equal(Play.Find("model").transform, warlockRide.instance.transform.parent);
+        Assert.Null(warlockRide.instance.transform.parent);
+        var where = warlockRide.instance.transform.position;
+        Play.Run("stick 0 1", "wait 2");
+        Assert.Equal(where, warlockRide.instance.transform.position);
     }
 
     [Fact]
