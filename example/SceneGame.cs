@@ -15,6 +15,8 @@ public static partial class Scenes
     {
         bool gra1 = scene == "Gra1", winter = scene == "WinterScene";
         Sounds();
+        // The music plays on awake in the game scenes.
+        C<AudioSource>("SoundManager/muzyka").Play();
         O("Language", typeof(chooseLanguage));
 
         // The dungeon with its change trigger, fire, burst and cyclone.
@@ -131,7 +133,8 @@ public static partial class Scenes
         Tagged(O("grzybek", typeof(MeshRenderer), typeof(BoxCollider)), "grzybek");
         Tagged(O("appleTree", typeof(MeshRenderer), typeof(BoxCollider)), "appleTree");
         Tagged(O("cocoTree", typeof(MeshRenderer), typeof(BoxCollider)), "cocoTree");
-        foreach (var trader in new[] { "Farmer", "mlynarz", "barber", "mag", "quest" })
+        // The traders each scene has a seller for: all in Gra1, the Farmer in WinterScene, none in the Valley.
+        foreach (var trader in new[] { "Farmer", "mlynarz", "barber", "mag", "quest" }.Take(gra1 ? 5 : winter ? 1 : 0))
             O(trader, typeof(BoxCollider));
         O("enter_Ogrody", typeof(DoOgrodow), typeof(BoxCollider));
         O("enter_Skalki", typeof(DoOgrodow), typeof(BoxCollider));

@@ -89,7 +89,7 @@ public class RidingTests
         Play.Run("wait 0.5");
         Assert.False(Play.Part<BoxCollider>("model/Horse/horse_BIP/horse Head").enabled);
 
-        Play.Part<AudioSource>("SoundManager/muzyka").Play();
+        Assert.True(Sound("muzyka"));
         Play.Run("press Muzyka");
         Assert.True(!Sound("muzyka") && Play.Part<AudioSource>("SoundManager/muzyka").mute);
         Play.Run("press Muzyka");

@@ -37,6 +37,16 @@ public class ShopTests
         Play.Load("Gra1", "click Canvas shopOn 0");
         Assert.False(Play.Find("Canvas/ShopPanel/Buy").activeSelf);
         Assert.True(Play.Find("Canvas/infoNoHorse").activeSelf);
+
+        foreach (var scene in new[] { "WinterScene", "Valley" })
+        {
+            var log = Play.Load(scene);
+            foreach (var trader in new[] { "Farmer", "mlynarz", "barber", "mag", "quest" })
+                if (GameObject.Find(trader) != null) log += Play.Run("enter model/Horse/horse " + trader);
+            Assert.DoesNotContain("Exception", log);
+        }
+        Play.Load("WinterScene", "enter model/Horse/horse Farmer");
+        Assert.True(Play.Find("CanvasSeller0").activeSelf);
     }
 
     [Fact]
