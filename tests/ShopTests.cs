@@ -38,14 +38,13 @@ public class ShopTests
         Assert.False(Play.Find("Canvas/ShopPanel/Buy").activeSelf);
         Assert.True(Play.Find("Canvas/infoNoHorse").activeSelf);
 
-        foreach (var scene in new[] { "WinterScene", "Valley" })
+        foreach (var scene in new[] { "Valley", "WinterScene" })
         {
             var log = Play.Load(scene);
             foreach (var trader in new[] { "Farmer", "mlynarz", "barber", "mag", "quest" })
                 if (GameObject.Find(trader) != null) log += Play.Run("enter model/Horse/horse " + trader);
             Assert.DoesNotContain("Exception", log);
         }
-        Play.Load("WinterScene", "enter model/Horse/horse Farmer");
         Assert.True(Play.Find("CanvasSeller0").activeSelf);
     }
 
