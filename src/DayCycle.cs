@@ -191,17 +191,19 @@ public class DayCycle : MonoBehaviour {
 		if (timeChange == true) {
 			
 			if(SunMoonConstellation != null) {
-				// Moves 1% of the remaining distance per frame, so the rotation approaches but
-				// need not reach sunMoonAngle within the one-second window.
-				tempEulerAngles = Vector3.Lerp(SunMoonConstellation.transform.eulerAngles, new Vector3(sunMoonAngle,0f,0f), .01f);
+				// Turns 1% of the remaining angle per frame, the short way round, so the rotation
+				// approaches but need not reach sunMoonAngle within the one-second window.
+				tempEulerAngles = Quaternion.Lerp(SunMoonConstellation.transform.rotation, Quaternion.Euler(sunMoonAngle,0f,0f), .01f).eulerAngles;
 				SunMoonConstellation.transform.eulerAngles = tempEulerAngles;		
 			} else { Debug.Log("70:30 - Please attach the SunMoonConstellation to the OneDay prefab");}
 		
-			// Mathf.Lerp(0, 1, t) clamps t to 0..1, so _Blend equals fadeTime in that range, e.g.
-			// 1.5 gives 1. The skybox material needs a _Blend property.
-			if (targetMaterial != null)
+			// The hour's material becomes the skybox. Mathf.Lerp(0, 1, t) clamps t to 0..1, so
+			// _Blend equals fadeTime in that range, e.g. 1.5 gives 1. The skybox material needs a
+			// _Blend property.
+			if (targetMaterial != null) {
+				RenderSettings.skybox = targetMaterial;
 				RenderSettings.skybox.SetFloat("_Blend", Mathf.Lerp(0f, 1f, fadeTime));
-			else { Debug.Log ("70:30 - Please attach the skybox materials to the OneDay prefab");}
+			} else { Debug.Log ("70:30 - Please attach the skybox materials to the OneDay prefab");}
 		}
 					
 	}

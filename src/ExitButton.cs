@@ -20,7 +20,8 @@ public class ExitButton : MonoBehaviour
 
     void On_ButtonUp(string buttonName)
     {
-        // buttonName is not checked, so releasing any EasyButton returns to the menu.
-        SceneManager.LoadScene("StartMenu");
+        // Only the release of this object's own button returns to the menu.
+        if (buttonName == name)
+            SceneManager.LoadScene("StartMenu");
     }
 }

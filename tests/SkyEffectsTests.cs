@@ -47,15 +47,22 @@ public class SkyEffectsTests
         Play.Run("wait 0.5");
         Assert.Equal(0.5f, Play.Part<Light>("DayCycle/SunMoon/Moonlight").intensity);
         Assert.Equal(0, Play.Part<Light>("DayCycle/SunMoon/Sunlight").intensity);
+        Assert.Equal("sky22h", RenderSettings.skybox.name);
         Assert.Equal(1, (float)RenderSettings.skybox.properties["_Blend"]);
         Play.Run("wait 1.1");
         Assert.Equal(23, DayCycle.daytime);
         Play.Run("wait 1.1");
         Assert.Equal(0, DayCycle.daytime);
         Assert.Equal(0.6f, Play.Part<Light>("DayCycle/SunMoon/Moonlight").intensity);
+        Assert.Equal("sky0h", RenderSettings.skybox.name);
         var x = Play.Find("DayCycle/SunMoon").transform.eulerAngles.x;
         Play.Run("wait 2");
         Assert.NotEqual(x, Play.Find("DayCycle/SunMoon").transform.eulerAngles.x);
+
+        // From 12h's 0 degrees to 11h's 345 the sky turns the short way back, not forward.
+        DayCycle.daytime = 11;
+        Play.Load("SkyEffects", "wait 0.1");
+        Assert.InRange(Play.Find("DayCycle/SunMoon").transform.eulerAngles.x, 345, 359.9f);
     }
 
     [Fact]
@@ -139,7 +146,11 @@ public class SkyEffectsTests
     [Fact]
     public void ReleasingAButtonGoesToStartMenu()
     {
-        Play.Start("StartMenu", "tap Cube0", "release Exit", "wait 0.03");
+        Play.Start("StartMenu", "tap Cube0");
+        new GameObject("Fire", typeof(EasyButton));
+        Play.Run("release Fire", "wait 0.03");
+        Assert.Throws<System.ArgumentException>(() => Play.Find("Cube0"));
+        Play.Run("release Exit", "wait 0.03");
         Assert.Equal("StartMenu", Play.Scene);
         Assert.True(Play.Find("Cube0").activeSelf);
     }
