@@ -139,7 +139,7 @@ public class agentTarget : MonoBehaviour {
             agent.Stop();
             
         }
-        if (other.gameObject.tag == "glowa")
+        if (other.gameObject.tag == "glowa" && healthNr > 0)
         {
             animalId = JoystickEvent.instance.animalId;
 
@@ -230,6 +230,8 @@ public class agentTarget : MonoBehaviour {
             childWolf.GetComponentInChildren<BoxCollider>().enabled = true;
             gameObject.GetComponentInChildren<BoxCollider>().enabled = true;
             targetOK = false;
+            // Start and stopAgent leave the agent disabled, so it is enabled before it resumes.
+            gameObject.GetComponent<NavMeshAgent>().enabled = true;
             agent.Resume();
             radar = true;
             ModAttack = dataItem.modifAttack + 1;

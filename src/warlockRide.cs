@@ -197,8 +197,8 @@ public class warlockRide : MonoBehaviour {
 		questionRide.SetActive (false);
 		ridingIco.SetActive (false);
 		speedTime = 0;
-		// Hiding the animal he sat on stopped the clock; a death only paused it, so it is stopped
-		// first to run once.
+		// Hiding the animal he sat on, or his death, stopped the clock; it is stopped first all
+		// the same, so it runs once.
 		if (questRideActive) {
 			StopCoroutine ("odliczCzas");
 			StartCoroutine ("odliczCzas");
@@ -260,6 +260,8 @@ public class warlockRide : MonoBehaviour {
 
 	public void deathWarlock() {
 		if (Riding) {
+			// The clock stops with the horse; continueRide starts it again.
+			StopCoroutine ("odliczCzas");
 			outHorse = true;
 			gameObject.GetComponent<Collider> ().enabled = true;
 			btnOut.interactable = false;

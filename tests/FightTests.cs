@@ -19,11 +19,17 @@ public class FightTests
         Play.Run("wait 1");
         Assert.True(Vector3.Distance(wolf.transform.position, Vector3.zero) < start - 3);
 
-        Play.Run("exit model/Horse/horse WOLF_0/hitBox");
+        Play.Run("enter WOLF_0 model/Horse/targetWolf", "exit model/Horse/horse WOLF_0/hitBox");
         Assert.False(wolf.GetComponent<NavMeshAgent>().enabled);
         Assert.True(wolf.GetComponent<Animation>()["idleNormal"].enabled);
         Assert.False(SlupekJedzenie.instance.checkFight);
         Assert.False(Play.Find("Canvas/wolfBar").activeSelf);
+
+        // The horse breaking contact after it left the radar starts the chase again.
+        var parked = Vector3.Distance(wolf.transform.position, Vector3.zero);
+        Play.Run("exit WOLF_0 model/Horse/targetWolf", "wait 1");
+        Assert.True(wolf.GetComponent<NavMeshAgent>().enabled);
+        Assert.True(Vector3.Distance(wolf.transform.position, Vector3.zero) < parked - 3);
     }
 
     [Fact]
@@ -56,6 +62,11 @@ public class FightTests
         Assert.Equal(new Vector3(19, 0, 19), Play.Find("bag").transform.position);
         Assert.False(Play.Part<AudioSource>("SoundManager/woolfAtack").isPlaying);
         Assert.False(SlupekJedzenie.instance.checkFight);
+
+        // A hit on the body before it is gone gives nothing more.
+        Play.Run("enter WOLF_0 \"model/Horse/horse_BIP/horse Head\"");
+        Assert.Equal(0.6f, Play.Part<Image>("Canvas/belkaExp/exp").fillAmount, 3);
+        Assert.Single(UnityEngine.SceneManagement.SceneManager.GetActiveScene().GetRootGameObjects(), g => g.name == "bag" && g.activeSelf);
 
         Play.Run("exit WOLF_0 model/Horse/targetWolf", "wait 0.03");
         Assert.False(wolf);
@@ -108,11 +119,15 @@ public class FightTests
     [Fact]
     public void TheRiderFallsWithTheHorse()
     {
-        Play.Start("Gra1", "click Warlock btnYes");
+        Play.Start("Gra1", "click Warlock btnYes", "stick 0 1", "wait 1.1");
         JoystickEvent.instance.deathHorse();
         Assert.True(warlockRide.instance.GetComponent<Animation>()["H_Warlock_death_with_Horse"].enabled);
         Assert.False(Play.Part<Button>("Canvas/Ride/btnOut").interactable);
-        Play.Run("click Canvas btnRestart 0");
+        // His clock stops with him, even when a continue without stars lets time run.
+        var clock = Play.Part<Image>("Canvas/Ride/zegarBar");
+        float filled = clock.fillAmount;
+        Play.Run("click Canvas btnRestart 0", "wait 2.1");
+        Assert.Equal(filled, clock.fillAmount);
         TextScale.instance.DodanieGwiazdek(30);
         Play.Run("click Canvas btnRestart 0");
         Assert.True(warlockRide.instance.GetComponent<Animation>()["H_Warlock_Idle2"].enabled);
