@@ -829,6 +829,7 @@ public class TextScale : MonoBehaviour {
 
     public void DodaniePumpkins(int wartosc)
     {
+		dataItem.dynieSave = true;
 		lpPumpkin += wartosc;
 
 		PlayerPrefs.SetInt ("lpPumpkinssBag", lpPumpkin);

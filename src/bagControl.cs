@@ -110,7 +110,8 @@ public class bagControl : MonoBehaviour {
             {
                 for (int i = 0; i < nrSlots; i++)
                 {
-                    // Bags roll 0..285 against running sums of rId2 over items 0 to 9.
+                    // Bags roll 0..285 against running sums of rId2 over items 0 to 9; item 9
+                    // takes the rest of the roll.
                     randomNr = Random.Range (0,286);
                     if (randomNr >= 0 && randomNr < cId[0].rId2)
                         itemID = 0;
@@ -130,7 +131,7 @@ public class bagControl : MonoBehaviour {
                         itemID = 7;
                     else if (randomNr >= cId[0].rId2 + cId[1].rId2 + cId[2].rId2 + cId[3].rId2 + cId[4].rId2 + cId[5].rId2 + cId[6].rId2 + cId[7].rId2 && randomNr < cId[0].rId2 + cId[1].rId2 + cId[2].rId2 + cId[3].rId2 + cId[4].rId2 + cId[5].rId2 + cId[6].rId2 + cId[7].rId2 + cId[8].rId2)
                         itemID = 8;
-                    else if (randomNr >= cId[0].rId2 + cId[1].rId2 + cId[2].rId2 + cId[3].rId2 + cId[4].rId2 + cId[5].rId2 + cId[6].rId2 + cId[7].rId2 + cId[8].rId2 && randomNr < 275)
+                    else if (randomNr >= cId[0].rId2 + cId[1].rId2 + cId[2].rId2 + cId[3].rId2 + cId[4].rId2 + cId[5].rId2 + cId[6].rId2 + cId[7].rId2 + cId[8].rId2 && randomNr <= 285)
                         itemID = 9;
 
                     // While the static itemNr is 0, item 7 becomes item 6.

@@ -36,9 +36,8 @@ public class camera4 : MonoBehaviour {
         {
             // Dividing by 4.7 makes the loop last about 4.7 seconds.
             elapsedTime += Time.deltaTime / (4.7f);
-            // t is Time.time * 0.1, clamped to 0..1, so after 10 s of play the angle is -80
-            // throughout.
-            float angle = Mathf.LerpAngle(-100, -80, Time.time * 0.1f);
+            // The angle sweeps from -100 to -80 over the shot.
+            float angle = Mathf.LerpAngle(-100, -80, elapsedTime);
             transform.localEulerAngles = new Vector3(0, angle, 0);
             yield return null;
         }

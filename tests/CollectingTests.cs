@@ -68,7 +68,10 @@ public class CollectingTests
         ObjectPool.instance.GetObjectForType("bag", true);
         Play.Run("enter model/Horse/horse bag", "enter model/Horse/horse bag");
         Assert.Equal(" 2", Text("Canvas/bagOpen/TextNrBugs"));
+        // Seed 96 rolls one slot and 281, past the weights' 275: the last item takes it.
+        Random.InitState(96);
         Play.Run("click Canvas openingBag");
+        Assert.Equal("potion_high", Play.Part<Image>("Canvas/bagUI/item0").sprite.name);
         Assert.Equal(" 1", Text("Canvas/bagOpen/TextNrBugs"));
         var slots = Enumerable.Range(0, 4).Count(i => Play.Find("Canvas/bagUI/item" + i).activeSelf);
         Assert.InRange(slots, 1, 4);
@@ -234,6 +237,11 @@ public class CollectingTests
         Assert.Equal(0, PlayerPrefs.GetInt("globalKeys"));
         Play.Run("wait 5");
         Assert.False(Play.Part<Camera>("Camera4").enabled);
+
+        // Past 10 s of play the shot still sweeps from -100 to -80 degrees.
+        TextScale.instance.DodanieKeys(1);
+        Play.Run("click chest zamknij", "wait 2", "enter chest Warlock", "wait 2.35");
+        Assert.Equal(270, Play.Find("Camera4").transform.localEulerAngles.y, 0);
     }
 
     [Fact]
