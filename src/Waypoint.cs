@@ -28,6 +28,9 @@ public class Waypoint : MonoBehaviour {
 
 
 	void OnDrawGizmosSelected() {
+		// Sent on only to a controller on another object: sent here, it would come back to
+		// this method without end.
+		if (controller != gameObject)
 			controller.SendMessage("OnDrawGizmosSelected");
 	}
 }

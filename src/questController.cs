@@ -101,6 +101,8 @@ public class questController : MonoBehaviour {
     {
         this.idQuest = idQuest;
         TextScale.instance.AudioUI(0);
+        // Delivery shows again only when checkItemsNr finds enough for this quest.
+        okDone.SetActive(false);
         if (idQuest == 0) {
             imageTrade0.SetActive(true);
             imageTrade1.SetActive(false);

@@ -36,6 +36,11 @@ public class QuestTests
         Assert.Equal(0.6f, Play.Part<Image>("Canvas/belkaExp/exp").fillAmount, 3);
         Assert.False(PlayerPrefs.HasKey("questID"));
         Assert.False(Play.Find(Quest).activeSelf);
+
+        // The statue's check may offer delivery; a new quest after it does not.
+        TextScale.instance.DodanieWolfLeather(200);
+        Play.Run("click " + Quest + " SetActive true", "click " + Quest + " checkQuest 1", "click " + Quest + " checkQuest 0");
+        Assert.False(Play.Find(Quest + "/Quest/okDone").activeSelf);
     }
 
     [Fact]
