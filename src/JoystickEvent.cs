@@ -570,6 +570,7 @@ public class JoystickEvent : MonoBehaviour
                     }
                     else
                     {
+                        SoundManager.instance.walk.mute = false;
                         SoundManager.instance.walk.Play();
                     }
                 }
@@ -597,6 +598,7 @@ public class JoystickEvent : MonoBehaviour
                     }
                     else
                     {
+                        SoundManager.instance.walk.mute = false;
                         SoundManager.instance.walk.Play();
                     }
                 }

@@ -298,7 +298,7 @@ public class SlupekJedzenie : MonoBehaviour {
 
     /// <summary>
     /// The clock runs from 0 to 1400 ticks: afternoon below 800, evening up to 1000, night up to
-    /// 1200, morning up to 1400; setting the parameter to 0 does not change the field.
+    /// 1200, morning up to 1400; a saved 1400 starts the afternoon again from 0.
     /// </summary>
     void checkDayTime (int counter) {
 
@@ -320,7 +320,8 @@ public class SlupekJedzenie : MonoBehaviour {
         }
         else if (counter >= 1400)
         {
-            counter = 0;
+            this.counter = 0;
+            DzienNoc.instance.afternoon(true);
         }
     }
 

@@ -20,6 +20,7 @@ public class SunMoonConstellation : MonoBehaviour {
 			transform.rotation = tempRot;
 		} else {
 			Debug.Log("lanvivik - Please drag and drop the Sun and Moon objects on the SunMoonConstellation object.");
+			return;
 		}
 
 		// Intensity drifts 1% per frame toward the clock's target times lightingFactor.

@@ -20,13 +20,12 @@ public class pilkaMatGra : MonoBehaviour {
 
 		instance = this;
 
-		// GetInt returns 0 for a missing key, so wybor ends as 0 and no texture is set, keeping
-		// the material's own.
+		// With no saved key the first texture is the default.
 		if (!PlayerPrefs.HasKey ("materialPilki")) {
 			wybor = 1;	
 		}
-
-		wybor = PlayerPrefs.GetInt ("materialPilki");
+		else
+			wybor = PlayerPrefs.GetInt ("materialPilki");
 
 		// Values outside 1 to 7 leave the material unchanged.
 		switch (wybor) {

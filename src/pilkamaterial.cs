@@ -21,13 +21,13 @@ public class pilkamaterial : MonoBehaviour {
 
 		instance = this;
 
-		// Overwritten on the next line; with no saved key GetInt yields 0.
+		// With no saved key the first texture is the default.
 		if(!PlayerPrefs.HasKey("materialPilki"))
 		{
 			wybor = 1;	
 		}
-
-		wybor = PlayerPrefs.GetInt ("materialPilki");
+		else
+			wybor = PlayerPrefs.GetInt ("materialPilki");
 
 		switch (wybor) {
 		case 1:

@@ -19,14 +19,13 @@ public class skoramaterial : MonoBehaviour {
     {
         instance = this;
 
-        // The default of 1 is overwritten by GetInt, which returns 0 for a missing key, and no
-        // case matches 0.
+        // With no saved key the first texture is the default.
         if (!PlayerPrefs.HasKey("materialSkory"))
         {
             wybor = 1;
         }
-
-        wybor = PlayerPrefs.GetInt("materialSkory");
+        else
+            wybor = PlayerPrefs.GetInt("materialSkory");
         switch (wybor)
         {
             case 1:
